@@ -624,6 +624,12 @@ namespace ClipFisher
             this.ComboSplit.BackgroundImage = null;
             this.ComboSplit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ComboSplit.FormattingEnabled = true;
+            this.ComboSplit.Items.AddRange(new object[] {
+            resources.GetString("ComboSplit.Items"),
+            resources.GetString("ComboSplit.Items1"),
+            resources.GetString("ComboSplit.Items2"),
+            resources.GetString("ComboSplit.Items3"),
+            resources.GetString("ComboSplit.Items4")});
             this.ComboSplit.Name = "ComboSplit";
             this.ComboSplit.TabStop = false;
             this.ToolTips.SetToolTip(this.ComboSplit, resources.GetString("ComboSplit.ToolTip"));
@@ -649,6 +655,12 @@ namespace ClipFisher
             this.ComboFitTo.BackgroundImage = null;
             this.ComboFitTo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ComboFitTo.FormattingEnabled = true;
+            this.ComboFitTo.Items.AddRange(new object[] {
+            resources.GetString("ComboFitTo.Items"),
+            resources.GetString("ComboFitTo.Items1"),
+            resources.GetString("ComboFitTo.Items2"),
+            resources.GetString("ComboFitTo.Items3"),
+            resources.GetString("ComboFitTo.Items4")});
             this.ComboFitTo.Name = "ComboFitTo";
             this.ComboFitTo.TabStop = false;
             this.ToolTips.SetToolTip(this.ComboFitTo, resources.GetString("ComboFitTo.ToolTip"));
@@ -674,6 +686,9 @@ namespace ClipFisher
             this.ComboScreenSize.BackgroundImage = null;
             this.ComboScreenSize.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ComboScreenSize.FormattingEnabled = true;
+            this.ComboScreenSize.Items.AddRange(new object[] {
+            resources.GetString("ComboScreenSize.Items"),
+            resources.GetString("ComboScreenSize.Items1")});
             this.ComboScreenSize.Name = "ComboScreenSize";
             this.ComboScreenSize.TabStop = false;
             this.ToolTips.SetToolTip(this.ComboScreenSize, resources.GetString("ComboScreenSize.ToolTip"));
@@ -699,6 +714,10 @@ namespace ClipFisher
             this.ComboQuality.BackgroundImage = null;
             this.ComboQuality.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.ComboQuality.FormattingEnabled = true;
+            this.ComboQuality.Items.AddRange(new object[] {
+            resources.GetString("ComboQuality.Items"),
+            resources.GetString("ComboQuality.Items1"),
+            resources.GetString("ComboQuality.Items2")});
             this.ComboQuality.Name = "ComboQuality";
             this.ComboQuality.TabStop = false;
             this.ToolTips.SetToolTip(this.ComboQuality, resources.GetString("ComboQuality.ToolTip"));

@@ -226,6 +226,25 @@ namespace ClipFisher
         public Form1()
         {
             InitializeComponent();
+
+            FORMresources = new System.Resources.ResourceManager("ClipFisher.WinFormStrings", typeof(Form1).Assembly);
+            sStartupPath = Application.StartupPath;
+            sAPP_REGKEY = "SOFTWARE\\" + Application.CompanyName + "\\" + Application.ProductName;
+            stdfolder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            TargetPath.Text = stdfolder;
+            // the extensions of the open dialog's filter, read by the drop check
+            sFileFilter = OpenFileDlg.Filter.Remove(0, OpenFileDlg.Filter.IndexOf("|") + 1);
+
+            oBatchEnc = new CBatchEncoder1ImplClass();
+            oProfile = new CBatchEncoder1SampleProfileImplClass();
+            oBatchEnc.OnBatchEncoderStart += new OnBatchEncoderStartEventHandler(OnBatchEncoderStart);
+            oBatchEnc.OnBatchEncoderStop += new OnBatchEncoderStopEventHandler(OnBatchEncoderStop);
+            oBatchEnc.OnBatchEncoderError += new OnBatchEncoderErrorEventHandler(OnBatchEncoderError);
+
+            ComboQuality.SelectedIndex = 0;
+            ComboScreenSize.SelectedIndex = 0;
+            ComboFitTo.SelectedIndex = 0;
+            ComboSplit.SelectedIndex = 0;
         }
 
         private void Form1_Load(object sender, EventArgs e)
@@ -527,14 +546,34 @@ namespace ClipFisher
 
         }
 
+        public void OnBatchEncoderStop(int nJobsDone)
+        {
+            // No finished job (a failure, EncStop or a refused overwrite) or a cancel ends the batch.
+            if (nJobsDone == 0 || bEncodingCanceled)
+            {
+                BtnEncode.Text = FORMresources.GetString("TXT_FORM_CONVERT");
+                bEncoding = false;
+                ComboQuality.Enabled = true;
+                ComboScreenSize.Enabled = true;
+                ComboFitTo.Enabled = true;
+                ComboSplit.Enabled = true;
+                return;
+            }
+
+            ProgressBar prg = (ProgressBar)ListViewInput.GetEmbeddedControl(1, CurrentFileIndex);
+            prg.Value = 100;
+            CurrentFileIndex++;
+            EncodeCurrentFile();
+        }
+
         private void AddFileToList(string filepath)
         {
             // UI - ListViewInput
             int index = ListViewInput.Items.Count;
-            // The display name is the text after the last backslash, up to the last dot.
+            // The display name is the text after the last backslash or slash, up to the last dot.
             // "C:\clips\song.v1.flv" becomes "song.v1". A name without a dot makes Remove(-1)
             // throw.
-            string movie = filepath.Remove(0, filepath.LastIndexOf("\\") + 1);
+            string movie = filepath.Remove(0, filepath.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
             movie = movie.Remove(movie.LastIndexOf("."));
             ListViewInput.Items.Insert(index, movie);
             // Tag holds the full path. Encoding, Fit-To sizing and preview all read it from here.

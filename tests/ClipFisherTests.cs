@@ -1,0 +1,135 @@
+using System;
+using System.Diagnostics;
+using System.Linq;
+using System.IO;
+using System.Windows.Forms;
+using ClipFisher;
+using ListViewEmbeddedControls;
+using Xunit;
+using static FormDriver;
+
+public class ClipFisherTests
+{
+    [Fact]
+    public void ClipsAreAddedRemovedAndPreviewed()
+    {
+        Form1 form = new Form1();
+        ListViewEx list = Get<ListViewEx>(form, "ListViewInput");
+        AxWMPLib.AxWindowsMediaPlayer player = Get<AxWMPLib.AxWindowsMediaPlayer>(form, "MediaPlayer");
+        IntPtr handle = list.Handle; // the list reports selections once it has a window
+        Call(form, "AddFileToList", "/clips/one.flv");
+        Call(form, "AddFileToList", "/clips/two.v2.flv");
+
+        Assert.Equal(new[] { "one", "two.v2" }, new[] { list.Items[0].Text, list.Items[1].Text });
+        Assert.True(list.Items[0].Checked && list.Items[1].Checked);
+        Assert.IsType<ProgressBar>(list.GetEmbeddedControl(1, 0));
+        Assert.Equal("/clips/two.v2.flv", player.URL);
+
+        list.Items[0].Selected = true;
+        Assert.Equal("/clips/one.flv", player.URL);
+
+        Control second = list.GetEmbeddedControl(1, 1);
+        Click(form, "BtnDeleteFile_Click");
+        Assert.Single(list.Items);
+        Assert.Equal("two.v2", list.Items[0].Text);
+        Assert.Same(second, list.GetEmbeddedControl(1, 0));
+        Assert.Equal("", player.URL);
+    }
+
+    [Fact]
+    public void TickedClipsAreConvertedToWmv()
+    {
+        string dir = TempFolder(), output = TempFolder();
+        Form1 form = new Form1();
+        ListViewEx list = Get<ListViewEx>(form, "ListViewInput");
+        Get<TextBox>(form, "TargetPath").Text = output;
+        Call(form, "AddFileToList", MakeClip(dir, "one", 2));
+        Call(form, "AddFileToList", MakeClip(dir, "skipped", 1));
+        Call(form, "AddFileToList", MakeClip(dir, "two", 2));
+        list.Items[1].Checked = false;
+
+        Click(form, "BtnEncode_Click");
+        Assert.False(Get<ComboBox>(form, "ComboQuality").Enabled);
+        WaitFor(() => !Get<bool>(form, "bEncoding"));
+
+        Assert.Equal(new[] { "one.wmv", "two.wmv" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
+        Assert.Contains("wmv2", Run("ffprobe", "-v error -show_entries stream=codec_name \"" + Path.Combine(output, "two.wmv") + "\""));
+        Assert.Equal(100, ((ProgressBar)list.GetEmbeddedControl(1, 2)).Value);
+        Assert.Equal(0, ((ProgressBar)list.GetEmbeddedControl(1, 1)).Value);
+        Assert.True(Get<ComboBox>(form, "ComboQuality").Enabled);
+    }
+
+    [Fact]
+    public void FitToBitrateAndSplitSizeReachTheEncoder()
+    {
+        string dir = TempFolder(), output = TempFolder();
+        Form1 form = new Form1();
+        Get<TextBox>(form, "TargetPath").Text = output;
+        Get<ComboBox>(form, "ComboFitTo").SelectedIndex = 1;
+        Get<ComboBox>(form, "ComboSplit").SelectedIndex = 1;
+        Call(form, "AddFileToList", MakeClip(dir, "one", 2));
+
+        Click(form, "BtnEncode_Click");
+        WaitFor(() => !Get<bool>(form, "bEncoding"));
+
+        // a clip of a few seconds fitted into 50 MB takes the highest bitrate, 2000 kbit/s
+        Assert.Equal("320x240;2000;10", Get<string>(form, "g_sProfile"));
+        Assert.Equal(new[] { "one_001.wmv" }, Directory.GetFiles(output).Select(Path.GetFileName));
+    }
+
+    [Fact]
+    public void RefusedOverwriteEndsTheBatch()
+    {
+        string dir = TempFolder(), output = TempFolder();
+        File.WriteAllText(Path.Combine(output, "one.wmv"), "old");
+        Form1 form = new Form1();
+        Get<TextBox>(form, "TargetPath").Text = output;
+        Call(form, "AddFileToList", MakeClip(dir, "one", 1));
+
+        Answer(DialogResult.No);
+        Click(form, "BtnEncode_Click");
+
+        Assert.False(Get<bool>(form, "bEncoding"));
+        Assert.Equal("Convert", Get<Label>(form, "BtnEncode").Text);
+        Assert.True(Get<ComboBox>(form, "ComboSplit").Enabled);
+        Assert.Equal("old", File.ReadAllText(Path.Combine(output, "one.wmv")));
+    }
+
+    [Fact]
+    public void OutputFolderIsChosenExceptWhileConverting()
+    {
+        string chosen = TempFolder();
+        Form1 form = new Form1();
+        Set(form, "stdfolder", chosen);
+        Answer(DialogResult.OK);
+        Click(form, "BtnTargetPath_Click");
+        Assert.Equal(chosen, Get<TextBox>(form, "TargetPath").Text);
+
+        Set(form, "bEncoding", true);
+        Set(form, "stdfolder", TempFolder());
+        Answer(DialogResult.OK);
+        Click(form, "BtnTargetPath_Click");
+        Assert.Equal(chosen, Get<TextBox>(form, "TargetPath").Text);
+    }
+
+    [Fact]
+    public void ExitStopsARunningConversion()
+    {
+        string dir = TempFolder();
+        Form1 form = new Form1();
+        form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load");
+        form.Show();
+        Get<TextBox>(form, "TargetPath").Text = TempFolder();
+        Call(form, "AddFileToList", MakeClip(dir, "long", 120));
+
+        Click(form, "BtnEncode_Click");
+        object encoder = Get<object>(form, "oBatchEnc");
+        WaitFor(() => Get<Process>(encoder, "running") != null);
+        Process ffmpeg = Get<Process>(encoder, "running");
+        Click(form, "FileMenu_Exit_Click");
+
+        Assert.True(ffmpeg.WaitForExit(10000));
+        WaitFor(() => !Get<bool>(form, "bEncoding"));
+        Assert.True(form.IsDisposed);
+    }
+}

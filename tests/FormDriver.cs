@@ -1,0 +1,112 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Reaches the forms' private members and answers their dialogs as a user would.
+static class FormDriver
+{
+    const BindingFlags Any = BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public;
+
+    public static T Get<T>(object o, string field)
+    {
+        return (T)o.GetType().GetField(field, Any).GetValue(o);
+    }
+
+    public static void Set(object o, string field, object value)
+    {
+        o.GetType().GetField(field, Any).SetValue(o, value);
+    }
+
+    public static object Call(object o, string method, params object[] args)
+    {
+        return o.GetType().GetMethod(method, Any).Invoke(o, args);
+    }
+
+    public static void Click(object o, string handler)
+    {
+        Call(o, handler, null, EventArgs.Empty);
+    }
+
+    // Pumps the message loop until the condition holds.
+    public static void WaitFor(Func<bool> condition, int seconds = 60)
+    {
+        if (SynchronizationContext.Current == null)
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        Stopwatch watch = Stopwatch.StartNew();
+        while (!condition())
+        {
+            Assert.True(watch.Elapsed.TotalSeconds < seconds, "timed out");
+            Application.DoEvents();
+            Thread.Sleep(20);
+        }
+    }
+
+    // While the returned timer runs, the first dialog that opens gets the answer given.
+    public static System.Windows.Forms.Timer Answer(DialogResult answer)
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 200;
+        timer.Tick += delegate
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form.Modal && PressButton(form, answer))
+                {
+                    timer.Stop();
+                    return;
+                }
+            }
+        };
+        timer.Start();
+        return timer;
+    }
+
+    static bool PressButton(Control parent, DialogResult answer)
+    {
+        foreach (Control c in parent.Controls)
+        {
+            Button b = c as Button;
+            if (b != null && (b.DialogResult == answer || b.Text == answer.ToString()))
+            {
+                b.PerformClick();
+                return true;
+            }
+            if (PressButton(c, answer))
+                return true;
+        }
+        return false;
+    }
+
+    public static string TempFolder()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "cftest" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        return dir;
+    }
+
+    public static string Run(string tool, string args)
+    {
+        ProcessStartInfo info = new ProcessStartInfo(tool, args);
+        info.UseShellExecute = false;
+        info.RedirectStandardOutput = true;
+        Process p = Process.Start(info);
+        string output = p.StandardOutput.ReadToEnd();
+        p.WaitForExit();
+        return output;
+    }
+
+    // A test clip in FLV, made by ffmpeg.
+    public static string MakeClip(string dir, string name, int seconds)
+    {
+        string path = Path.Combine(dir, name + ".flv");
+        Run("ffmpeg", "-v error -y -f lavfi -i testsrc=duration=" + seconds + ":size=320x240:rate=25 -f lavfi -i sine=duration=" + seconds
+            + " -c:v flv -c:a adpcm_swf -ar 22050 \"" + path + "\"");
+        return path;
+    }
+}
