@@ -13,7 +13,7 @@ public class ClipFisherTests
     [Fact]
     public void ClipsAreAddedRemovedAndPreviewed()
     {
-        Form1 form = new Form1();
+        Form1 form = NewForm();
         ListViewEx list = Get<ListViewEx>(form, "ListViewInput");
         AxWMPLib.AxWindowsMediaPlayer player = Get<AxWMPLib.AxWindowsMediaPlayer>(form, "MediaPlayer");
         IntPtr handle = list.Handle; // the list reports selections once it has a window
@@ -37,10 +37,21 @@ public class ClipFisherTests
     }
 
     [Fact]
+    public void OnlyDroppedFilesWithAFilterExtensionAreAdded()
+    {
+        Form1 form = NewForm();
+        DataObject drop = new DataObject(DataFormats.FileDrop, new[] { "/clips/a.flv", "/clips/notes.txt", "/clips/b.MPG" });
+        Call(form, "ListViewInput_DragDrop", null, new DragEventArgs(drop, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.None));
+
+        ListViewEx list = Get<ListViewEx>(form, "ListViewInput");
+        Assert.Equal(new[] { "a", "b" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+    }
+
+    [Fact]
     public void TickedClipsAreConvertedToWmv()
     {
         string dir = TempFolder(), output = TempFolder();
-        Form1 form = new Form1();
+        Form1 form = NewForm();
         ListViewEx list = Get<ListViewEx>(form, "ListViewInput");
         Get<TextBox>(form, "TargetPath").Text = output;
         Call(form, "AddFileToList", MakeClip(dir, "one", 2));
@@ -63,7 +74,7 @@ public class ClipFisherTests
     public void FitToBitrateAndSplitSizeReachTheEncoder()
     {
         string dir = TempFolder(), output = TempFolder();
-        Form1 form = new Form1();
+        Form1 form = NewForm();
         Get<TextBox>(form, "TargetPath").Text = output;
         Get<ComboBox>(form, "ComboFitTo").SelectedIndex = 1;
         Get<ComboBox>(form, "ComboSplit").SelectedIndex = 1;
@@ -82,7 +93,7 @@ public class ClipFisherTests
     {
         string dir = TempFolder(), output = TempFolder();
         File.WriteAllText(Path.Combine(output, "one.wmv"), "old");
-        Form1 form = new Form1();
+        Form1 form = NewForm();
         Get<TextBox>(form, "TargetPath").Text = output;
         Call(form, "AddFileToList", MakeClip(dir, "one", 1));
 
@@ -99,7 +110,7 @@ public class ClipFisherTests
     public void OutputFolderIsChosenExceptWhileConverting()
     {
         string chosen = TempFolder();
-        Form1 form = new Form1();
+        Form1 form = NewForm();
         Set(form, "stdfolder", chosen);
         Answer(DialogResult.OK);
         Click(form, "BtnTargetPath_Click");
@@ -116,7 +127,7 @@ public class ClipFisherTests
     public void ExitStopsARunningConversion()
     {
         string dir = TempFolder();
-        Form1 form = new Form1();
+        Form1 form = NewForm();
         form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "Form1_Load");
         form.Show();
         Get<TextBox>(form, "TargetPath").Text = TempFolder();

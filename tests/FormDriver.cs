@@ -33,11 +33,16 @@ static class FormDriver
         Call(o, handler, null, EventArgs.Empty);
     }
 
+    // The main window as the program builds it, on a thread that runs like the program's UI thread.
+    public static ClipFisher.Form1 NewForm()
+    {
+        SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        return new ClipFisher.Form1();
+    }
+
     // Pumps the message loop until the condition holds.
     public static void WaitFor(Func<bool> condition, int seconds = 60)
     {
-        if (SynchronizationContext.Current == null)
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         Stopwatch watch = Stopwatch.StartNew();
         while (!condition())
         {
@@ -47,8 +52,9 @@ static class FormDriver
         }
     }
 
-    // While the returned timer runs, the first dialog that opens gets the answer given.
-    public static System.Windows.Forms.Timer Answer(DialogResult answer)
+    // While the returned timer runs, the first dialog that opens gets the answer given, by the
+    // button of that result or of that text.
+    public static System.Windows.Forms.Timer Answer(DialogResult answer, string text = null)
     {
         System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
         timer.Interval = 200;
@@ -56,7 +62,7 @@ static class FormDriver
         {
             foreach (Form form in Application.OpenForms)
             {
-                if (form.Modal && PressButton(form, answer))
+                if (form.Modal && PressButton(form, answer, text ?? answer.ToString()))
                 {
                     timer.Stop();
                     return;
@@ -67,17 +73,17 @@ static class FormDriver
         return timer;
     }
 
-    static bool PressButton(Control parent, DialogResult answer)
+    static bool PressButton(Control parent, DialogResult answer, string text)
     {
         foreach (Control c in parent.Controls)
         {
             Button b = c as Button;
-            if (b != null && (b.DialogResult == answer || b.Text == answer.ToString()))
+            if (b != null && (b.DialogResult == answer || b.Text.Replace("&", "") == text))
             {
                 b.PerformClick();
                 return true;
             }
-            if (PressButton(c, answer))
+            if (PressButton(c, answer, text))
                 return true;
         }
         return false;

@@ -235,6 +235,9 @@ namespace ClipFisher
             // the extensions of the open dialog's filter, read by the drop check
             sFileFilter = OpenFileDlg.Filter.Remove(0, OpenFileDlg.Filter.IndexOf("|") + 1);
 
+            flvFinder = new LanleTia.CFLVFinder();
+            flvFinder.Init(Application.CompanyName, Application.ProductName);
+
             oBatchEnc = new CBatchEncoder1ImplClass();
             oProfile = new CBatchEncoder1SampleProfileImplClass();
             oBatchEnc.OnBatchEncoderStart += new OnBatchEncoderStartEventHandler(OnBatchEncoderStart);
