@@ -1,5 +1,5 @@
 /* Licence stand-in for ash_reg, the maker's native registration key checker. It refuses every
-   key: no code registers the program. Mapped from the C++ entry point in ClipFisher.exe.config. */
+   key: no code registers the program. Mapped from the C++ entry point in App.config (ClipFisher.exe.config). */
 
 int bashreg(const char *sKey, const char *sSecretKey)
 {

@@ -118,8 +118,8 @@ public class ClipFisherTests
 
         Set(form, "bEncoding", true);
         Set(form, "stdfolder", TempFolder());
-        Answer(DialogResult.OK);
-        Click(form, "BtnTargetPath_Click");
+        using (Answer(DialogResult.OK))
+            Click(form, "BtnTargetPath_Click");
         Assert.Equal(chosen, Get<TextBox>(form, "TargetPath").Text);
     }
 

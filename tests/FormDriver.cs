@@ -52,16 +52,31 @@ static class FormDriver
         }
     }
 
-    // While the returned timer runs, the first dialog that opens gets the answer given, by the
-    // button of that result or of that text.
-    public static System.Windows.Forms.Timer Answer(DialogResult answer, string text = null)
+    public class Answered : IDisposable
     {
-        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        public string Message;
+        public System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer();
+
+        // for a dialog that must not open: no answer is left waiting for a later one
+        public void Dispose()
+        {
+            Timer.Stop();
+        }
+    }
+
+    // The first dialog that opens gets the answer given, by the button of that result or of that
+    // text; the message it showed is kept (Mono's message box holds it in msgbox_text).
+    public static Answered Answer(DialogResult answer, string text = null)
+    {
+        Answered answered = new Answered();
+        System.Windows.Forms.Timer timer = answered.Timer;
         timer.Interval = 200;
         timer.Tick += delegate
         {
             foreach (Form form in Application.OpenForms)
             {
+                FieldInfo message = form.GetType().GetField("msgbox_text", Any);
+                answered.Message = message != null ? (string)message.GetValue(form) : null;
                 if (form.Modal && PressButton(form, answer, text ?? answer.ToString()))
                 {
                     timer.Stop();
@@ -70,7 +85,7 @@ static class FormDriver
             }
         };
         timer.Start();
-        return timer;
+        return answered;
     }
 
     static bool PressButton(Control parent, DialogResult answer, string text)

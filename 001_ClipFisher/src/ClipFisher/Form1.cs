@@ -225,11 +225,31 @@ namespace ClipFisher
 
         public Form1()
         {
+            // The language chosen in the menu (cfLang) sets the UI culture before the form is
+            // built; without it the system's stays.
+            sAPP_REGKEY = "SOFTWARE\\" + Application.CompanyName + "\\" + Application.ProductName;
+            sSYS_LANG = System.Threading.Thread.CurrentThread.CurrentUICulture.Name;
+            sAPP_LANG = sSYS_LANG;
+            RegistryKey rks = Registry.CurrentUser.OpenSubKey(sAPP_REGKEY);
+            if (rks != null && rks.GetValue("cfLang") != null)
+            {
+                sAPP_LANG = rks.GetValue("cfLang").ToString();
+                System.Threading.Thread.CurrentThread.CurrentUICulture = new System.Globalization.CultureInfo(sAPP_LANG);
+            }
+
             InitializeComponent();
+
+            bool bGerman = sAPP_LANG.StartsWith("de");
+            Language_English.Checked = !bGerman;
+            Language_German.Checked = bGerman;
+            stdlink = bGerman ? "http://www.pelmerel.de/clipfisher/" : "http://www.pelmerel.com/clipfisher/";
+            sAPP_VERSION = typeof(Form1).Assembly.GetName().Version.ToString();
+            sAPP_PRODUCTID = Application.ProductName;
+            sAPP_EDITION = "Standard";
+            sAPP_INETREGKEY = sAPP_REGKEY + "\\InfoCheck";
 
             FORMresources = new System.Resources.ResourceManager("ClipFisher.WinFormStrings", typeof(Form1).Assembly);
             sStartupPath = Application.StartupPath;
-            sAPP_REGKEY = "SOFTWARE\\" + Application.CompanyName + "\\" + Application.ProductName;
             stdfolder = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
             TargetPath.Text = stdfolder;
             // the extensions of the open dialog's filter, read by the drop check
