@@ -119,6 +119,7 @@ static class FormDriver
         Process p = Process.Start(info);
         string output = p.StandardOutput.ReadToEnd();
         p.WaitForExit();
+        Assert.Equal(0, p.ExitCode);
         return output;
     }
 
