@@ -124,7 +124,7 @@ public class ClipFisherTests
     }
 
     [Fact]
-    public void ExitStopsARunningConversion()
+    public void SecondClickAndExitStopARunningConversion()
     {
         string dir = TempFolder();
         Form1 form = NewForm();
@@ -132,15 +132,36 @@ public class ClipFisherTests
         form.Show();
         Get<TextBox>(form, "TargetPath").Text = TempFolder();
         Call(form, "AddFileToList", MakeClip(dir, "long", 120));
+        object encoder = Get<object>(form, "oBatchEnc");
+
+        foreach (string stop in new[] { "BtnEncode_Click", "FileMenu_Exit_Click" })
+        {
+            Click(form, "BtnEncode_Click");
+            WaitFor(() => Get<Process>(encoder, "running") != null);
+            Process ffmpeg = Get<Process>(encoder, "running");
+            Click(form, stop);
+
+            Assert.True(ffmpeg.WaitForExit(10000));
+            WaitFor(() => !Get<bool>(form, "bEncoding"));
+            Assert.Equal("Convert", Get<Label>(form, "BtnEncode").Text);
+        }
+        Assert.True(form.IsDisposed);
+    }
+
+    [Fact]
+    public void FailedEncodingEndsTheBatch()
+    {
+        string dir = TempFolder(), output = TempFolder();
+        File.WriteAllText(Path.Combine(dir, "broken.flv"), "not a clip");
+        Form1 form = NewForm();
+        Get<TextBox>(form, "TargetPath").Text = output;
+        Call(form, "AddFileToList", Path.Combine(dir, "broken.flv"));
 
         Click(form, "BtnEncode_Click");
-        object encoder = Get<object>(form, "oBatchEnc");
-        WaitFor(() => Get<Process>(encoder, "running") != null);
-        Process ffmpeg = Get<Process>(encoder, "running");
-        Click(form, "FileMenu_Exit_Click");
-
-        Assert.True(ffmpeg.WaitForExit(10000));
         WaitFor(() => !Get<bool>(form, "bEncoding"));
-        Assert.True(form.IsDisposed);
+
+        Assert.Empty(Directory.GetFiles(output));
+        Assert.True(Get<ComboBox>(form, "ComboFitTo").Enabled);
+        Assert.Equal(0, ((ProgressBar)Get<ListViewEx>(form, "ListViewInput").GetEmbeddedControl(1, 0)).Value);
     }
 }

@@ -26,10 +26,19 @@ public class ReminderTests
     }
 
     // The reminder counts the days from the executable's date; this runs a test as if the
-    // program was installed that many days ago, and clears the expiry flags it may leave.
+    // program was installed that many days ago, with no expiry flags, and puts the date and the
+    // flags back as they were.
     static void InstalledDaysAgo(int days, Action test)
     {
         DateTime installed = File.GetLastWriteTime(Application.ExecutablePath);
+        string[] names;
+        object[] values;
+        using (RegistryKey flags = Registry.CurrentUser.CreateSubKey(ControlsFolder))
+        {
+            names = flags.GetValueNames();
+            values = Array.ConvertAll(names, flags.GetValue);
+        }
+        PutFlags(new string[0], new object[0]);
         File.SetLastWriteTime(Application.ExecutablePath, DateTime.Now.AddDays(-days));
         try
         {
@@ -38,7 +47,18 @@ public class ReminderTests
         finally
         {
             File.SetLastWriteTime(Application.ExecutablePath, installed);
-            Registry.CurrentUser.DeleteSubKeyTree(ControlsFolder, false);
+            PutFlags(names, values);
+        }
+    }
+
+    static void PutFlags(string[] names, object[] values)
+    {
+        using (RegistryKey flags = Registry.CurrentUser.CreateSubKey(ControlsFolder))
+        {
+            foreach (string name in flags.GetValueNames())
+                flags.DeleteValue(name);
+            for (int i = 0; i < names.Length; i++)
+                flags.SetValue(names[i], values[i]);
         }
     }
 
