@@ -136,8 +136,12 @@ public class ClipFisherTests
 
         foreach (string stop in new[] { "BtnEncode_Click", "FileMenu_Exit_Click" })
         {
-            Click(form, "BtnEncode_Click");
-            WaitFor(() => Get<Process>(encoder, "running") != null);
+            // the second round overwrites what the first one left
+            using (Answer(DialogResult.Yes))
+            {
+                Click(form, "BtnEncode_Click");
+                WaitFor(() => Get<Process>(encoder, "running") != null);
+            }
             Process ffmpeg = Get<Process>(encoder, "running");
             Click(form, stop);
 
