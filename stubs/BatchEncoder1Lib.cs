@@ -169,15 +169,12 @@ namespace BatchEncoder1Lib
             int done = 0;
             while (true)
             {
-                CBatchEncoder1JobImplClass job;
-                ProcessStartInfo info;
                 Process ffmpeg;
                 lock (jobs)
                 {
                     if (stopped || jobs.Count == 0)
                         break;
-                    job = jobs.Peek();
-                    info = new ProcessStartInfo("ffmpeg", job.FfmpegArguments());
+                    ProcessStartInfo info = new ProcessStartInfo("ffmpeg", jobs.Peek().FfmpegArguments());
                     info.UseShellExecute = false;
                     info.RedirectStandardError = true;
                     running = ffmpeg = Process.Start(info);
@@ -204,8 +201,7 @@ namespace BatchEncoder1Lib
                     done++;
                 }
             }
-            int finished = done;
-            Raise(caller, delegate { if (OnBatchEncoderStop != null) OnBatchEncoderStop(finished); });
+            Raise(caller, delegate { if (OnBatchEncoderStop != null) OnBatchEncoderStop(done); });
         }
 
         private static void Raise(SynchronizationContext caller, SendOrPostCallback raise)

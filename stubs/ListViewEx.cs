@@ -20,6 +20,10 @@ namespace ListViewEmbeddedControls
 
         private List<EmbeddedControl> embeddedControls = new List<EmbeddedControl>();
 
+        // Mono's ListView paints its rows in a child window of its own, which would cover the
+        // controls, so they go into that window there.
+        private readonly Control host;
+
         public void AddEmbeddedControl(Control c, int col, int row)
         {
             EmbeddedControl ec = new EmbeddedControl();
@@ -27,7 +31,7 @@ namespace ListViewEmbeddedControls
             ec.Column = col;
             ec.Item = Items[row];
             embeddedControls.Add(ec);
-            Host.Controls.Add(c);
+            host.Controls.Add(c);
             c.BringToFront();
             PlaceEmbeddedControls();
         }
@@ -45,30 +49,25 @@ namespace ListViewEmbeddedControls
         public void RemoveEmbeddedControl(Control c)
         {
             embeddedControls.RemoveAll(delegate(EmbeddedControl ec) { return ec.Control == c; });
-            Host.Controls.Remove(c);
+            host.Controls.Remove(c);
             PlaceEmbeddedControls();
         }
 
-        // Mono's ListView paints its rows in a child window of its own, which would cover the
-        // controls, so they go into that window there.
-        private Control Host
+        public ListViewEx()
         {
-            get
-            {
-                FieldInfo rows = typeof(ListView).GetField("item_control", BindingFlags.Instance | BindingFlags.NonPublic);
-                return rows != null ? (Control)rows.GetValue(this) : this;
-            }
+            FieldInfo rows = typeof(ListView).GetField("item_control", BindingFlags.Instance | BindingFlags.NonPublic);
+            host = rows != null ? (Control)rows.GetValue(this) : this;
         }
 
         private void PlaceEmbeddedControls()
         {
             ListViewItem top = TopItem;
-            Control host = Host;
             foreach (EmbeddedControl ec in embeddedControls)
             {
-                Rectangle row = ec.Item.Bounds;
-                // rows scrolled above the first visible one would cover the column headers
-                if (ec.Item.ListView != this || (top != null && row.Top < top.Bounds.Top))
+                // a removed row has no place; rows scrolled above the first visible one would
+                // cover the column headers
+                Rectangle row = ec.Item.ListView == this ? ec.Item.Bounds : Rectangle.Empty;
+                if (row.IsEmpty || (top != null && row.Top < top.Bounds.Top))
                 {
                     ec.Control.Visible = false;
                     continue;
