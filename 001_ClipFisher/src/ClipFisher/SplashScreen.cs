@@ -18,6 +18,14 @@ namespace ClipFisher
 			LabelProduct.Text = Application.ProductName + " " + Application.ProductVersion;
 		}
 
+		// The caller blocks its thread right after Show, so the splash paints itself once visible.
+		protected override void SetVisibleCore(bool value)
+		{
+			base.SetVisibleCore(value);
+			if (value)
+				Application.DoEvents();
+		}
+
 		#region Windows Form Designer generated code
 		private void InitializeComponent()
 		{
