@@ -167,5 +167,35 @@ public class ClipFisherTests
         Assert.Empty(Directory.GetFiles(output));
         Assert.True(Get<ComboBox>(form, "ComboFitTo").Enabled);
         Assert.Equal(0, ((ProgressBar)Get<ListViewEx>(form, "ListViewInput").GetEmbeddedControl(1, 0)).Value);
+
+        // an encoder that refuses the job: the user is told, and the settings are free again
+        Set(form, "oBatchEnc", new RefusingEncoder());
+        Answered answered = Answer(DialogResult.OK);
+        Click(form, "BtnEncode_Click");
+
+        Assert.Equal("The job cannot be run.", answered.Message);
+        Assert.False(Get<bool>(form, "bEncoding"));
+        Assert.Equal("Convert", Get<Label>(form, "BtnEncode").Text);
+        Assert.True(Get<ComboBox>(form, "ComboFitTo").Enabled);
+    }
+
+    class RefusingEncoder : BatchEncoder1Lib.CBatchEncoder1Impl
+    {
+        public event BatchEncoder1Lib.OnBatchEncoderStartEventHandler OnBatchEncoderStart { add { } remove { } }
+        public event BatchEncoder1Lib.OnBatchEncoderStopEventHandler OnBatchEncoderStop { add { } remove { } }
+        public event BatchEncoder1Lib.OnBatchEncoderErrorEventHandler OnBatchEncoderError { add { } remove { } }
+
+        public void AddJob(BatchEncoder1Lib.CBatchEncoder1JobImpl job)
+        {
+        }
+
+        public void EncRun()
+        {
+            throw new InvalidOperationException("The job cannot be run.");
+        }
+
+        public void EncStop()
+        {
+        }
     }
 }

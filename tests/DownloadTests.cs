@@ -2,6 +2,8 @@ using System;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using ClipFisher;
 using LanleTia;
@@ -37,7 +39,9 @@ public class DownloadTests
         CFLVFinder finder = new CFLVFinder();
         finder.Init("Pelmerel", "ClipFisher");
 
-        Assert.True(finder.GetFLVVideoUrl(page));
+        // again and again: each call gives its connections back to the pool
+        for (int i = 0; i < 3; i++)
+            Assert.True(finder.GetFLVVideoUrl(page));
         Assert.Equal(title, finder.sFLVVideoTitle);
         Assert.StartsWith(clip, finder.sFLVVideoUrl);
         Assert.Equal(File.ReadAllBytes(Path.Combine(Clips, "one.flv")), new WebClient().DownloadData(finder.sFLVVideoUrl));
@@ -52,6 +56,60 @@ public class DownloadTests
         Assert.False(finder.GetFLVVideoUrl("http://www.dailymotion.com/video/missing"));
         Assert.False(finder.GetFLVVideoUrl("http://www.myvideo.de/watch/missing"));
         Assert.False(finder.GetFLVVideoUrl("http://www.example.com/watch?v=one"));
+    }
+
+    // Pages whose layout lacks the clip address's markers, or whose clip address fails.
+    [Theory]
+    [InlineData("http://www.dailymotion.com/video/a", "<title>a</title><script>so1.addVariable(\"title\", \"a\");</script>")]
+    [InlineData("http://blip.tv/file/a", "<title>a</title><a href=\"/file/a?page=2\">next</a>")]
+    [InlineData("http://www.clipfish.de/player.php?videoid=a", "<title>a</title>", "http://www.clipfish.de/video_n.php?videoid=a", "")]
+    [InlineData("http://www.videu.de/video/a", "<title>a</title>", "http://www.videu.de/zgst372zst4u3.php?iid=a", "fid=a&host=www.videu.de&")]
+    [InlineData("http://www.myvideo.de/watch/a", "<title>a</title>")]
+    [InlineData("http://www.myvideo.de/watch/a", "<title>a</title>", "http://www.myvideo.de/movie/a", "<title>a</title>")]
+    public void FinderFailsForAPageWithoutAClipAddress(params string[] addressesAndPages)
+    {
+        CFLVFinder finder = new CFLVFinder();
+        finder.Init("Pelmerel", "ClipFisher");
+        IWebProxy sites = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = Pages(addressesAndPages);
+        try
+        {
+            Assert.False(finder.GetFLVVideoUrl(addressesAndPages[0]));
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = sites;
+        }
+    }
+
+    // A proxy that answers each address given with the page after it, and any other with 404.
+    static IWebProxy Pages(params string[] addressesAndPages)
+    {
+        TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        Thread accept = new Thread(delegate()
+        {
+            while (true)
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                using (NetworkStream stream = client.GetStream())
+                {
+                    StreamReader reader = new StreamReader(stream, Encoding.ASCII);
+                    int i = Array.IndexOf(addressesAndPages, reader.ReadLine().Split(' ')[1]);
+                    while (reader.ReadLine().Length > 0)
+                    {
+                    }
+                    byte[] page = Encoding.UTF8.GetBytes(i >= 0 ? addressesAndPages[i + 1] : "");
+                    byte[] head = Encoding.ASCII.GetBytes((i >= 0 ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Length: "
+                        + page.Length + "\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(page, 0, page.Length);
+                }
+            }
+        });
+        accept.IsBackground = true;
+        accept.Start();
+        return new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
     }
 
     [Fact]
@@ -91,5 +149,41 @@ public class DownloadTests
 
         Assert.Empty(Directory.GetFiles(folder));
         Assert.Empty(Get<ListViewEx>(form, "ListViewInput").Items);
+    }
+
+    [Fact]
+    public void FailedDownloadAndAnUnreadAddressAddNoClip()
+    {
+        string folder = TempFolder();
+        Form1 form = NewForm();
+        Set(form, "stdfolder", folder);
+        TextBox address = Get<TextBox>(form, "InputURL");
+        ProgressBar progress = Get<ProgressBar>(form, "ProgressDownload");
+        IWebProxy sites = WebRequest.DefaultWebProxy;
+        // the page is read, but its clip address answers 404
+        WebRequest.DefaultWebProxy = Pages("http://blip.tv/file/gone", "<title>gone</title><script>player.setPrimaryMediaUrl(\"http://blip.tv/file/get/gone.flv?source=3\");</script>");
+        try
+        {
+            address.Text = "http://blip.tv/file/gone";
+            Answer(DialogResult.OK, "Save");
+            Click(form, "BtnDownload_Click");
+            WaitFor(() => progress.Style == ProgressBarStyle.Blocks && !Get<bool>(form, "bDownloadingVideo"));
+
+            Assert.Empty(Directory.GetFiles(folder));
+            Assert.Empty(Get<ListViewEx>(form, "ListViewInput").Items);
+
+            // an address without its scheme cannot be read, and the previous page's clip is not offered again
+            address.Text = "www.clipfish.de/player.php?videoid=one";
+            using (Answer(DialogResult.OK, "Save"))
+            {
+                Click(form, "BtnDownload_Click");
+                WaitFor(() => progress.Style == ProgressBarStyle.Blocks);
+            }
+            Assert.False(Get<bool>(form, "bDownloadingVideo"));
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = sites;
+        }
     }
 }

@@ -758,8 +758,10 @@ namespace ClipFisher
                     // convert current file
                     oBatchEnc.EncRun();
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, "Pelmerel® ClipFisher", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    OnBatchEncoderStop(0);
                 }
             }
             else    // all items encoded
@@ -991,7 +993,7 @@ namespace ClipFisher
             // values show again.
             ProgressDownload.Style = ProgressBarStyle.Blocks;
 
-            if (bUrlFound)
+            if (e.Error == null && bUrlFound)
             {
                 DownloadVideo();
             }
@@ -1076,9 +1078,9 @@ namespace ClipFisher
             ProgressDownload.Value  = 0;
             VideoDownloadClient.Dispose();
 
-            // Only a user cancel deletes the target file. The flag is cleared so the next download
-            // starts clean.
-            if (bDownloadCanceled == true)
+            // A user cancel or a failed download deletes the target file. The flag is cleared so the
+            // next download starts clean.
+            if (bDownloadCanceled == true || e.Error != null)
             {
                 bDownloadCanceled   = false;
                 File.Delete(sDownloadFilePath);
@@ -1154,6 +1156,7 @@ namespace ClipFisher
             // The choice is stored per user as cfLang under sAPP_REGKEY and takes effect after the
             // restart.
             rks.SetValue("cfLang", "en-US");
+            rks.Close();
 
             Language_English.Checked = true;
             Language_German.Checked = false;
@@ -1170,6 +1173,7 @@ namespace ClipFisher
             rks = Registry.CurrentUser.OpenSubKey(sAPP_REGKEY);
             rks = Registry.CurrentUser.CreateSubKey(sAPP_REGKEY);
             rks.SetValue("cfLang", "de-DE");
+            rks.Close();
 
 
             Language_English.Checked = false;

@@ -415,10 +415,17 @@ namespace LanleTia
             // Get flv file url, remove pre- and postfixes
             //
             sTempToken = sLineInFile2;
-            // The address is that line minus its first five characters and its last one. A
-            // 30-character line yields characters 5 to 28.
-            sTempToken = sTempToken.Remove(0, 5);
-            sTempToken = sTempToken.Remove(sTempToken.Length - 1);
+            try
+            {
+                // The address is that line minus its first five characters and its last one. A
+                // 30-character line yields characters 5 to 28.
+                sTempToken = sTempToken.Remove(0, 5);
+                sTempToken = sTempToken.Remove(sTempToken.Length - 1);
+            }
+            catch
+            {
+                return false;
+            }
 
             sFLVVideoUrl = sTempToken;
 
@@ -467,16 +474,33 @@ namespace LanleTia
             string sVideoUrl = sInputUrl.Replace("watch", "movie");
 
             HttpWebRequest wRequest = (HttpWebRequest)WebRequest.Create(sVideoUrl);
-            HttpWebResponse wResponse = (HttpWebResponse)wRequest.GetResponse();
+            HttpWebResponse wResponse = null;
+            try
+            {
+                wResponse = (HttpWebResponse)wRequest.GetResponse();
+            }
+            catch
+            {
+                return false;
+            }
             // The method returns this flag, so it reports success only when the request was
             // redirected.
             bool find = (wRequest.RequestUri != wRequest.Address);
             string sTemp = wRequest.Address.AbsoluteUri;
+            wResponse.Close();
 
             // The stream address is the redirect target's text between "swf?V=" (6 characters
             // skipped) and "&ID".
-            sVideoUrl = sTemp.Remove(0, sTemp.IndexOf("swf?V=") + 6);
-            sVideoUrl = sVideoUrl.Remove(sVideoUrl.IndexOf("&ID"));
+            try
+            {
+                sVideoUrl = sTemp.Remove(0, sTemp.IndexOf("swf?V="));
+                sVideoUrl = sVideoUrl.Remove(0, 6);
+                sVideoUrl = sVideoUrl.Remove(sVideoUrl.IndexOf("&ID"));
+            }
+            catch
+            {
+                return false;
+            }
 
             sFLVVideoUrl = sVideoUrl;
 
@@ -553,9 +577,11 @@ namespace LanleTia
                 // anywhere, so an earlier key ending in "it" or "u" would be picked instead.
                 sVideoFileId = sLineInFile2.Remove(0, sLineInFile2.IndexOf("=") + 1);
                 sVideoFileId = sVideoFileId.Remove(sVideoFileId.IndexOf("&"));
-                sVideoUserId = sLineInFile2.Remove(0, sLineInFile2.IndexOf("it=") + 3);
+                sVideoUserId = sLineInFile2.Remove(0, sLineInFile2.IndexOf("it="));
+                sVideoUserId = sVideoUserId.Remove(0, 3);
                 sVideoUserId = sVideoUserId.Remove(sVideoUserId.IndexOf("&"));
-                sVideoServer = sLineInFile2.Remove(0, sLineInFile2.IndexOf("u=") + 2);
+                sVideoServer = sLineInFile2.Remove(0, sLineInFile2.IndexOf("u="));
+                sVideoServer = sVideoServer.Remove(0, 2);
                 sVideoServer = sVideoServer.Remove(sVideoServer.IndexOf("&"));
                 sTempToken = sLineInFile2.Remove(0, sLineInFile2.IndexOf("host=") + 5);
             }
@@ -710,7 +736,8 @@ namespace LanleTia
             {
                 // 24 is the 23 characters of "so1.addVariable("url", " plus the opening quote. The
                 // cut before ")" drops the closing quote.
-                sTempToken = sTempToken.Remove(0, sTempToken.IndexOf("so1.addVariable(\"url\", ") + 24);
+                sTempToken = sTempToken.Remove(0, sTempToken.IndexOf("so1.addVariable(\"url\", "));
+                sTempToken = sTempToken.Remove(0, 24);
                 sTempToken = sTempToken.Remove(sTempToken.IndexOf(")") - 1);
             }
             catch
@@ -786,7 +813,8 @@ namespace LanleTia
             {
                 // 20 is "setPrimaryMediaUrl(" (19 characters) plus the opening quote. The address
                 // ends at the next "?". If none follows, Remove throws and the parse fails.
-                sTempToken = sTempToken.Remove(0, sTempToken.IndexOf("setPrimaryMediaUrl(") + 20);
+                sTempToken = sTempToken.Remove(0, sTempToken.IndexOf("setPrimaryMediaUrl("));
+                sTempToken = sTempToken.Remove(0, 20);
                 sTempToken = sTempToken.Remove(sTempToken.IndexOf("?"));
             }
             catch
