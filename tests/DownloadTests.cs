@@ -70,20 +70,12 @@ public class DownloadTests
     {
         CFLVFinder finder = new CFLVFinder();
         finder.Init("Pelmerel", "ClipFisher");
-        IWebProxy sites = WebRequest.DefaultWebProxy;
-        WebRequest.DefaultWebProxy = Pages(addressesAndPages);
-        try
-        {
-            Assert.False(finder.GetFLVVideoUrl(addressesAndPages[0]));
-        }
-        finally
-        {
-            WebRequest.DefaultWebProxy = sites;
-        }
+        ThroughPages(() => Assert.False(finder.GetFLVVideoUrl(addressesAndPages[0])), addressesAndPages);
     }
 
-    // A proxy that answers each address given with the page after it, and any other with 404.
-    static IWebProxy Pages(params string[] addressesAndPages)
+    // Runs the test through a proxy that answers each address given with the page after it, and
+    // any other with 404, in place of the video sites' stand-in.
+    static void ThroughPages(Action test, params string[] addressesAndPages)
     {
         TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -99,17 +91,22 @@ public class DownloadTests
                     while (reader.ReadLine().Length > 0)
                     {
                     }
-                    byte[] page = Encoding.UTF8.GetBytes(i >= 0 ? addressesAndPages[i + 1] : "");
-                    byte[] head = Encoding.ASCII.GetBytes((i >= 0 ? "HTTP/1.1 200 OK" : "HTTP/1.1 404 Not Found") + "\r\nContent-Length: "
-                        + page.Length + "\r\nConnection: close\r\n\r\n");
-                    stream.Write(head, 0, head.Length);
-                    stream.Write(page, 0, page.Length);
+                    VideoSiteServer.Send(stream, i >= 0 ? "200 OK" : "404 Not Found", "", i >= 0 ? addressesAndPages[i + 1] : "");
                 }
             }
         });
         accept.IsBackground = true;
         accept.Start();
-        return new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        IWebProxy sites = WebRequest.DefaultWebProxy;
+        WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+        try
+        {
+            test();
+        }
+        finally
+        {
+            WebRequest.DefaultWebProxy = sites;
+        }
     }
 
     [Fact]
@@ -159,10 +156,8 @@ public class DownloadTests
         Set(form, "stdfolder", folder);
         TextBox address = Get<TextBox>(form, "InputURL");
         ProgressBar progress = Get<ProgressBar>(form, "ProgressDownload");
-        IWebProxy sites = WebRequest.DefaultWebProxy;
         // the page is read, but its clip address answers 404
-        WebRequest.DefaultWebProxy = Pages("http://blip.tv/file/gone", "<title>gone</title><script>player.setPrimaryMediaUrl(\"http://blip.tv/file/get/gone.flv?source=3\");</script>");
-        try
+        ThroughPages(delegate
         {
             address.Text = "http://blip.tv/file/gone";
             Answer(DialogResult.OK, "Save");
@@ -180,10 +175,6 @@ public class DownloadTests
                 WaitFor(() => progress.Style == ProgressBarStyle.Blocks);
             }
             Assert.False(Get<bool>(form, "bDownloadingVideo"));
-        }
-        finally
-        {
-            WebRequest.DefaultWebProxy = sites;
-        }
+        }, "http://blip.tv/file/gone", "<title>gone</title><script>player.setPrimaryMediaUrl(\"http://blip.tv/file/get/gone.flv?source=3\");</script>");
     }
 }

@@ -154,7 +154,8 @@ namespace VideoSites
             return Path.Combine(clipFolder, clip + ".flv");
         }
 
-        private static void Send(Stream stream, string status, string headers, string body)
+        // Also the tests' answer for pages laid out otherwise.
+        public static void Send(Stream stream, string status, string headers, string body)
         {
             byte[] content = Encoding.UTF8.GetBytes(body);
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\n" + headers + "Content-Type: text/html\r\nContent-Length: "
