@@ -154,12 +154,13 @@ namespace VideoSites
             return Path.Combine(clipFolder, clip + ".flv");
         }
 
-        // Also the tests' answer for pages laid out otherwise.
+        // Also the tests' answer for pages laid out otherwise. Mono keeps a connection to a proxy
+        // open unless Proxy-Connection says close, and would send a redirect's request on it.
         public static void Send(Stream stream, string status, string headers, string body)
         {
             byte[] content = Encoding.UTF8.GetBytes(body);
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\n" + headers + "Content-Type: text/html\r\nContent-Length: "
-                + content.Length + "\r\nConnection: close\r\n\r\n");
+                + content.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
             stream.Write(content, 0, content.Length);
         }
@@ -169,7 +170,7 @@ namespace VideoSites
         {
             byte[] content = File.ReadAllBytes(ClipPath(clip));
             byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: video/x-flv\r\nContent-Length: " + content.Length
-                + "\r\nConnection: close\r\n\r\n");
+                + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
             stream.Write(head, 0, head.Length);
             int chunk = Math.Max(1, bytesPerSecond / 10);
             for (int sent = 0; sent < content.Length; sent += chunk)
