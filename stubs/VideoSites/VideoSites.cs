@@ -154,24 +154,28 @@ namespace VideoSites
             return Path.Combine(clipFolder, clip + ".flv");
         }
 
-        // Also the tests' answer for pages laid out otherwise. Mono keeps a connection to a proxy
-        // open unless Proxy-Connection says close, and would send a redirect's request on it.
+        // Also the tests' answer for pages laid out otherwise.
         public static void Send(Stream stream, string status, string headers, string body)
         {
             byte[] content = Encoding.UTF8.GetBytes(body);
-            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\n" + headers + "Content-Type: text/html\r\nContent-Length: "
-                + content.Length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
-            stream.Write(head, 0, head.Length);
+            WriteHead(stream, status, headers, "text/html", content.Length);
             stream.Write(content, 0, content.Length);
+        }
+
+        // Mono keeps a connection to a proxy open unless Proxy-Connection says close, and would
+        // send a redirect's request on it.
+        private static void WriteHead(Stream stream, string status, string headers, string type, int length)
+        {
+            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + "\r\n" + headers + "Content-Type: " + type + "\r\nContent-Length: "
+                + length + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
+            stream.Write(head, 0, head.Length);
         }
 
         // Sends the clip in tenths of the rate, a tenth of a second apart.
         private static void SendClip(Stream stream, string clip)
         {
             byte[] content = File.ReadAllBytes(ClipPath(clip));
-            byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: video/x-flv\r\nContent-Length: " + content.Length
-                + "\r\nConnection: close\r\nProxy-Connection: close\r\n\r\n");
-            stream.Write(head, 0, head.Length);
+            WriteHead(stream, "200 OK", "", "video/x-flv", content.Length);
             int chunk = Math.Max(1, bytesPerSecond / 10);
             for (int sent = 0; sent < content.Length; sent += chunk)
             {
