@@ -43,7 +43,7 @@ namespace ClipFisher
         string stdfolder;
 
 
-        // embedded videl-finder lib
+        // embedded video-finder lib
         private LanleTia.CFLVFinder flvFinder;
 
         private string                  sFileFilter;
@@ -515,26 +515,26 @@ namespace ClipFisher
             int HKCU = unchecked((int)0x80000001);
             int HKLM = unchecked((int)0x80000002);
 
-            // This local hides the field of the same name. The update manager is a separate native
-            // object, created and destroyed within this handler.
-            IntPtr pInfoChannelChecker = ainet_UpdateManagerCreate();
+            // The update manager is a separate native object, created and destroyed within this
+            // handler.
+            IntPtr pUpdateManager = ainet_UpdateManagerCreate();
 
-            ainet_UpdateManagerSetRegistryKey(pInfoChannelChecker, HKLM, sAPP_INETREGKEY);
-            ainet_UpdateManagerSetUserRegistryKey(pInfoChannelChecker, HKCU, sAPP_INETREGKEY);
+            ainet_UpdateManagerSetRegistryKey(pUpdateManager, HKLM, sAPP_INETREGKEY);
+            ainet_UpdateManagerSetUserRegistryKey(pUpdateManager, HKCU, sAPP_INETREGKEY);
 
-            ainet_UpdateManagerSetProduct(pInfoChannelChecker, sAPP_PRODUCTID);
-            ainet_UpdateManagerSetProductVersion(pInfoChannelChecker, sAPP_VERSION);
-            ainet_UpdateManagerSetProductEdition(pInfoChannelChecker, sAPP_EDITION);
-            ainet_UpdateManagerSetProductLang(pInfoChannelChecker, sAPP_LANG);
+            ainet_UpdateManagerSetProduct(pUpdateManager, sAPP_PRODUCTID);
+            ainet_UpdateManagerSetProductVersion(pUpdateManager, sAPP_VERSION);
+            ainet_UpdateManagerSetProductEdition(pUpdateManager, sAPP_EDITION);
+            ainet_UpdateManagerSetProductLang(pUpdateManager, sAPP_LANG);
 
             // A result of 3 closes the application.
-            if (ainet_UpdateManagerDoModalCheck(pInfoChannelChecker, Handle, (int)updateflags.AINET_UM_ManualProgramUpdateCheck) == 3)
+            if (ainet_UpdateManagerDoModalCheck(pUpdateManager, Handle, (int)updateflags.AINET_UM_ManualProgramUpdateCheck) == 3)
             {
                 Close();
             }
 
             // Still runs after Close, so the native object is released on both paths.
-            ainet_UpdateManagerDestroy(pInfoChannelChecker);
+            ainet_UpdateManagerDestroy(pUpdateManager);
         }
 
         private void HelpMenu_Help_Click(object sender, EventArgs e)
@@ -617,19 +617,19 @@ namespace ClipFisher
 
         private void SetProfile()
         {
-            int usertargetsize = 0;
+            int usertargetbitrate = 0;
 
             // Auswertung Preset 1024x640, 30fps 
             switch (ComboQuality.SelectedIndex)                
             {
             case 0 : 
-                usertargetsize = 1200; 
+                usertargetbitrate = 1200; 
                 break;
             case 1 : 
-                usertargetsize = 768;
+                usertargetbitrate = 768;
                 break;
             case 2 : 
-                usertargetsize = 512;
+                usertargetbitrate = 512;
                 break;
             }
 
@@ -659,11 +659,11 @@ namespace ClipFisher
                 // after EncodeCurrentFile has moved the index to the file being encoded.
                 FileInfo f = new FileInfo((string)ListViewInput.Items[CurrentFileIndex].Tag);
 
-                double framerate = 40.6794;
+                double kbytespersec = 40.6794;
 
-                // This value is used as the clip length in seconds: file size in KB divided by the
-                // fixed constant. A 12 MB file gives 12288/40.6794 = 302.
-                int nFileSizeKB = (int)((((double)f.Length) / 1024.0) / framerate); // length Video in sec;
+                // The clip length in seconds is taken as the file size in KB divided by this fixed
+                // rate. A 12 MB file gives 12288/40.6794 = 302.
+                int nLengthSec = (int)(f.Length / 1024.0 / kbytespersec);
 
                 int aVideoBitRateMin = 128;
                 int aVideoBitRateMax = 2000;
@@ -674,7 +674,6 @@ namespace ClipFisher
                 customselection = customselection.Remove(customselection.IndexOf(" "));
                 int nCustomvalueMB = System.Convert.ToInt32(customselection);
 
-                int nLengthSec = nFileSizeKB;
                 // A file too small to give at least one second keeps the bitrate chosen by
                 // ComboQuality.
                 if (nLengthSec > 0)
@@ -684,7 +683,7 @@ namespace ClipFisher
                     // multiplication by 8. Example with 250 MB and 3000 s: 250*1024 = 256000 KB,
                     // audio takes 16*3000 = 48000 KB, (256000-48000)/3000 = 69, and 69*8 = 552
                     // kbit/s. With 300 s the result is 6696, which is clamped to 2000.
-                    int nVideoBitRate = ((int)(nCustomvalueMB * 1024) - ((int)(nAudioBitRate / 8) * nLengthSec)) / nLengthSec * 8;
+                    int nVideoBitRate = (nCustomvalueMB * 1024 - nAudioBitRate / 8 * nLengthSec) / nLengthSec * 8;
                     if (nVideoBitRate > aVideoBitRateMax)
                     {
                         nVideoBitRate = aVideoBitRateMax;
@@ -693,11 +692,11 @@ namespace ClipFisher
                     {
                         nVideoBitRate = aVideoBitRateMin;
                     }
-                    usertargetsize = nVideoBitRate;
+                    usertargetbitrate = nVideoBitRate;
                 }
             }
 
-            oProfile.SetVideoBitrate(usertargetsize);
+            oProfile.SetVideoBitrate(usertargetbitrate);
             oProfile.GetProfile(ref g_sProfile);
         }
 
@@ -721,7 +720,7 @@ namespace ClipFisher
 
             if (ListViewInput.Items.Count > CurrentFileIndex)
             {
-                string currentmovie = (string)ListViewInput.Items[CurrentFileIndex].Text;
+                string currentmovie = ListViewInput.Items[CurrentFileIndex].Text;
 
                 // The output name is the item text, which is the input name without folder or
                 // extension. Two inputs with the same base name in different folders therefore map
@@ -1041,11 +1040,9 @@ namespace ClipFisher
 
             try
             {
-                string url = null;
-                // Appending to null turns a null URL into an empty string. Uri rejects that, and
-                // the catch block resets the download state.
-                url += flvFinder.sFLVVideoUrl;
-                Uri ClipURI         = new Uri(url);
+                // Uri rejects a missing or malformed address, and the catch block resets the
+                // download state.
+                Uri ClipURI         = new Uri(flvFinder.sFLVVideoUrl);
                 bDownloadingVideo   = true;
                 BtnDownload.Text    = FORMresources.GetString("TXT_FORM_CANCEL");
                 VideoDownloadClient.DownloadFileAsync(ClipURI, SaveFileDlg.FileName);
