@@ -222,7 +222,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -267,11 +267,7 @@ namespace LanleTia
                 return false;
             }
 
-            string sVideoUrl;
-            sVideoUrl = "http://youtube.com/get_video?";
-            sVideoUrl += sTempToken;
-
-            sFLVVideoUrl = sVideoUrl;
+            sFLVVideoUrl = "http://youtube.com/get_video?" + sTempToken;
 
             return bResult;
         }
@@ -288,7 +284,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -329,8 +325,7 @@ namespace LanleTia
                 return false;
             }
 
-            string sVideoUrl;
-            sVideoUrl = sTempToken;
+            string sVideoUrl = sTempToken;
             // Decoding is single-pass, and only the listed codes are decoded. "%25" becomes "%"
             // after most other codes, so "%253A" ends as "%3A", not ":".
             sVideoUrl = sVideoUrl.Replace("\\u003d", "=");
@@ -348,10 +343,7 @@ namespace LanleTia
             sVideoUrl = sVideoUrl.Replace("%26", "&");
             sVideoUrl = sVideoUrl.Replace("%28", "(");
             sVideoUrl = sVideoUrl.Replace("%29", ")");
-            string sTemp = null;
-            sTemp += sVideoUrl;
-
-            sFLVVideoUrl = sTemp;
+            sFLVVideoUrl = sVideoUrl;
 
             return bResult;
         }
@@ -368,7 +360,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -402,7 +394,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile2 = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile2 = new StreamReader(fsSourceFile2);
@@ -444,7 +436,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -519,7 +511,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -548,10 +540,9 @@ namespace LanleTia
             //
             // Get xml file for video source file url
             //
-            string sVideoXmlUrl = null;
             // Swapping "video/" for the named script gives the address of the data that lists the
             // file id, user id and server.
-            sVideoXmlUrl = sInputUrl.Replace("video/", "zgst372zst4u3.php?iid=");
+            string sVideoXmlUrl = sInputUrl.Replace("video/", "zgst372zst4u3.php?iid=");
 
             bResult = DownloadWebPage(sVideoXmlUrl);
             if (!bResult)
@@ -593,10 +584,9 @@ namespace LanleTia
             //
             // Build flv file url
             //
-            string sVideoUrl = null;
             // For example, file id 123, user id 45 and server 6 give
             // ".../userfiles/items/45/6/123_VIDEO1.flv".
-            sVideoUrl = "http://www.videu.de/userfiles/items/" + sVideoUserId + "/" + sVideoServer + "/" + sVideoFileId + "_VIDEO1.flv";
+            string sVideoUrl = "http://www.videu.de/userfiles/items/" + sVideoUserId + "/" + sVideoServer + "/" + sVideoFileId + "_VIDEO1.flv";
 
             sFLVVideoUrl = sVideoUrl;
 
@@ -615,7 +605,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -675,19 +665,14 @@ namespace LanleTia
                 }
             }
 
-            string sVideoUrl = null;
-            sVideoUrl = sPromoVideoUrl;
-            string sTemp = null;
-            sTemp += sVideoUrl;
-
             // Any address containing "secure" is rejected and leaves sFLVVideoUrl unchanged.
-            if (sTemp.Contains("secure"))
+            if (sPromoVideoUrl.Contains("secure"))
             {
                 return false;
             }
             else
             {
-                sFLVVideoUrl = sTemp;
+                sFLVVideoUrl = sPromoVideoUrl;
                 return true;
             }
         }
@@ -704,7 +689,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -745,8 +730,7 @@ namespace LanleTia
                 return false;
             }
 
-            string sVideoUrl;
-            sVideoUrl = sTempToken;
+            string sVideoUrl = sTempToken;
             sVideoUrl = sVideoUrl.Replace("%3A", ":");
             sVideoUrl = sVideoUrl.Replace("%2F", "/");
             sVideoUrl = sVideoUrl.Replace("%5C", "\\");
@@ -761,10 +745,7 @@ namespace LanleTia
             sVideoUrl = sVideoUrl.Replace("%26", "&");
             sVideoUrl = sVideoUrl.Replace("%28", "(");
             sVideoUrl = sVideoUrl.Replace("%29", ")");
-            string sTemp = null;
-            sTemp += sVideoUrl;
-
-            sFLVVideoUrl = sTemp;
+            sFLVVideoUrl = sVideoUrl;
 
             return true;
         }
@@ -781,7 +762,7 @@ namespace LanleTia
                 return bResult;
 
             //
-            // Read local local source page from file
+            // Read local source page from file
             //
             FileStream fsSourceFile = new FileStream(sFLVUrlFilePath, FileMode.Open, FileAccess.Read);
             StreamReader srSourceFile = new StreamReader(fsSourceFile);
@@ -822,10 +803,7 @@ namespace LanleTia
                 return false;
             }
 
-            string sVideoUrl = null;
-            sVideoUrl += sTempToken;
-
-            sFLVVideoUrl = sVideoUrl;
+            sFLVVideoUrl = sTempToken;
 
             return true;
         }
